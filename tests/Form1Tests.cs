@@ -4,8 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
-using WindowsApplication1;
 using Xunit;
 
 namespace WindowsApplication1.Tests
@@ -55,6 +53,11 @@ namespace WindowsApplication1.Tests
 		{
 			BoardOutput.GetStringBuilder().Clear();
 			Call("Timer1_Tick");
+			return Reports();
+		}
+
+		private string[] Reports()
+		{
 			return BoardOutput.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
 		}
 
@@ -71,7 +74,7 @@ namespace WindowsApplication1.Tests
 			Assert.Matches(@"\d\d:\d\d:\d\d$", Form.Controls["Label1"].Text);
 			Assert.All(Leds("RLed"), led => Assert.Equal(Tuple.Create(BackStyle.Opaque, Color.DarkRed), Tuple.Create(led.BackStyle, led.BackColor)));
 			Assert.All(Leds("GLed"), led => Assert.Equal(Tuple.Create(BackStyle.Opaque, Color.DarkGreen), Tuple.Create(led.BackStyle, led.BackColor)));
-			Assert.Equal(new[] { Report(0, 0x20), Report(0, 0x30) }, BoardOutput.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
+			Assert.Equal(new[] { Report(0, 0x20), Report(0, 0x30) }, Reports());
 		}
 
 		[Theory]
