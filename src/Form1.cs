@@ -824,20 +824,12 @@ namespace WindowsApplication1
 			PID = Conversions.ToInteger(pid);
 			if (TF1)
 			{
-				I = 0;
-				while (true)
+				for (I = 0; I <= 7; I++)
 				{
-					int num = I;
-					int num2 = num;
-					if (num2 > 7)
-					{
-						break;
-					}
 					((SimpleShape)RLed[I]).BackStyle = BackStyle.Opaque;
 					((SimpleShape)GLed[I]).BackStyle = BackStyle.Opaque;
 					((SimpleShape)RLed[I]).BackColor = Color.DarkRed;
 					((SimpleShape)GLed[I]).BackColor = Color.DarkGreen;
-					I = checked(I + 1);
 				}
 				Array data;
 				USBData[0] = 0;
@@ -852,18 +844,10 @@ namespace WindowsApplication1
 			}
 			else
 			{
-				I = 0;
-				while (true)
+				for (I = 0; I <= 7; I++)
 				{
-					int num = I;
-					int num2 = num;
-					if (num2 > 7)
-					{
-						break;
-					}
 					((SimpleShape)RLed[I]).BackStyle = BackStyle.Transparent;
 					((SimpleShape)GLed[I]).BackStyle = BackStyle.Transparent;
-					I = checked(I + 1);
 				}
 			}
 		}
@@ -878,15 +862,8 @@ namespace WindowsApplication1
 			PID = Conversions.ToInteger(pid);
 			if (TF1)
 			{
-				I = 0;
-				while (true)
+				for (I = 0; I <= 7; I++)
 				{
-					int num = I;
-					int num2 = num;
-					if (num2 > 7)
-					{
-						break;
-					}
 					if (((SimpleShape)RLed[I]).BackStyle == BackStyle.Transparent)
 					{
 						((SimpleShape)RLed[I]).BackStyle = BackStyle.Opaque;
@@ -897,7 +874,6 @@ namespace WindowsApplication1
 					}
 					((SimpleShape)RLed[I]).BackColor = Color.DarkRed;
 					((SimpleShape)GLed[I]).BackColor = Color.DarkGreen;
-					I = checked(I + 1);
 				}
 				Array data;
 				// report = 0x20
@@ -929,7 +905,7 @@ namespace WindowsApplication1
 						data = USBData;
 						Usb.HIDSetReport(ref data);
 						USBData = (byte[])data;
-						RIndex = checked(RIndex + 1);
+						RIndex++;
 					}
 				}
 				else if (S == 2)
@@ -944,40 +920,24 @@ namespace WindowsApplication1
 						data = USBData;
 						Usb.HIDSetReport(ref data);
 						USBData = (byte[])data;
-						I = 0;
-						while (true)
+						for (I = 0; I <= 7; I++)
 						{
-							int num = I;
-							int num2 = num;
-							if (num2 > 7)
-							{
-								break;
-							}
 							if ((uint)(b % 2) == 1u)
 							{
 								((SimpleShape)GLed[I]).BackColor = Color.YellowGreen;
 							}
-							b = checked((byte)(b / 2));
-							I = checked(I + 1);
+							b /= 2;
 						}
-						GIndex = checked(GIndex + 1);
+						GIndex++;
 					}
 				}
 			}
 			else
 			{
-				I = 0;
-				while (true)
+				for (I = 0; I <= 7; I++)
 				{
-					int num = I;
-					int num2 = num;
-					if (num2 > 7)
-					{
-						break;
-					}
 					((SimpleShape)RLed[I]).BackStyle = BackStyle.Transparent;
 					((SimpleShape)GLed[I]).BackStyle = BackStyle.Transparent;
-					I = checked(I + 1);
 				}
 			}
 		}
