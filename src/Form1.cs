@@ -826,10 +826,10 @@ namespace WindowsApplication1
 			{
 				for (I = 0; I <= 7; I++)
 				{
-					((SimpleShape)RLed[I]).BackStyle = BackStyle.Opaque;
-					((SimpleShape)GLed[I]).BackStyle = BackStyle.Opaque;
-					((SimpleShape)RLed[I]).BackColor = Color.DarkRed;
-					((SimpleShape)GLed[I]).BackColor = Color.DarkGreen;
+					RLed[I].BackStyle = BackStyle.Opaque;
+					GLed[I].BackStyle = BackStyle.Opaque;
+					RLed[I].BackColor = Color.DarkRed;
+					GLed[I].BackColor = Color.DarkGreen;
 				}
 				Array data;
 				USBData[0] = 0;
@@ -846,8 +846,8 @@ namespace WindowsApplication1
 			{
 				for (I = 0; I <= 7; I++)
 				{
-					((SimpleShape)RLed[I]).BackStyle = BackStyle.Transparent;
-					((SimpleShape)GLed[I]).BackStyle = BackStyle.Transparent;
+					RLed[I].BackStyle = BackStyle.Transparent;
+					GLed[I].BackStyle = BackStyle.Transparent;
 				}
 			}
 		}
@@ -864,16 +864,16 @@ namespace WindowsApplication1
 			{
 				for (I = 0; I <= 7; I++)
 				{
-					if (((SimpleShape)RLed[I]).BackStyle == BackStyle.Transparent)
+					if (RLed[I].BackStyle == BackStyle.Transparent)
 					{
-						((SimpleShape)RLed[I]).BackStyle = BackStyle.Opaque;
+						RLed[I].BackStyle = BackStyle.Opaque;
 					}
-					if (((SimpleShape)GLed[I]).BackStyle == BackStyle.Transparent)
+					if (GLed[I].BackStyle == BackStyle.Transparent)
 					{
-						((SimpleShape)GLed[I]).BackStyle = BackStyle.Opaque;
+						GLed[I].BackStyle = BackStyle.Opaque;
 					}
-					((SimpleShape)RLed[I]).BackColor = Color.DarkRed;
-					((SimpleShape)GLed[I]).BackColor = Color.DarkGreen;
+					RLed[I].BackColor = Color.DarkRed;
+					GLed[I].BackColor = Color.DarkGreen;
 				}
 				Array data;
 				// report = 0x20
@@ -892,9 +892,9 @@ namespace WindowsApplication1
 				{
 					if (RIndex <= 7)
 					{
-						((SimpleShape)RLed[RIndex]).BackColor = System.Drawing.Color.Red;
+						RLed[RIndex].BackColor = Color.Red;
 						// USBData(0)=2^rIndex
-						USBData[0] = (byte)Math.Round(Math.Pow(2.0, (double)RIndex));
+						USBData[0] = (byte)Math.Pow(2, RIndex);
 						// report = 0x20
 						USBData[1] = 32;
 						data = USBData;
@@ -922,9 +922,9 @@ namespace WindowsApplication1
 						USBData = (byte[])data;
 						for (I = 0; I <= 7; I++)
 						{
-							if ((uint)(b % 2) == 1u)
+							if (b % 2 == 1)
 							{
-								((SimpleShape)GLed[I]).BackColor = Color.YellowGreen;
+								GLed[I].BackColor = Color.YellowGreen;
 							}
 							b /= 2;
 						}
@@ -936,8 +936,8 @@ namespace WindowsApplication1
 			{
 				for (I = 0; I <= 7; I++)
 				{
-					((SimpleShape)RLed[I]).BackStyle = BackStyle.Transparent;
-					((SimpleShape)GLed[I]).BackStyle = BackStyle.Transparent;
+					RLed[I].BackStyle = BackStyle.Transparent;
+					GLed[I].BackStyle = BackStyle.Transparent;
 				}
 			}
 		}
