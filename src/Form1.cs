@@ -117,9 +117,8 @@ namespace WindowsApplication1
 			GData = new byte[7] { 3, 6, 12, 24, 48, 96, 192 };
 			S = 0;
 			Usb = new USBHID.HID();
-			// PID = &H1234
-			PID = 4660;
-			VID = 26505;
+			PID = 0x1234;
+			VID = 0x6789;
 			USBData = new byte[8];
 			InitializeComponent();
 		}
