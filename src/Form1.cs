@@ -455,15 +455,15 @@ namespace WindowsApplication1
 			[DebuggerNonUserCode]
 			set
 			{
-				EventHandler value2 = Button1_Click;
+				EventHandler handler = Button1_Click;
 				if (_Button1 != null)
 				{
-					_Button1.Click -= value2;
+					_Button1.Click -= handler;
 				}
 				_Button1 = value;
 				if (_Button1 != null)
 				{
-					_Button1.Click += value2;
+					_Button1.Click += handler;
 				}
 			}
 		}
@@ -479,15 +479,15 @@ namespace WindowsApplication1
 			[DebuggerNonUserCode]
 			set
 			{
-				EventHandler value2 = Button2_Click;
+				EventHandler handler = Button2_Click;
 				if (_Button2 != null)
 				{
-					_Button2.Click -= value2;
+					_Button2.Click -= handler;
 				}
 				_Button2 = value;
 				if (_Button2 != null)
 				{
-					_Button2.Click += value2;
+					_Button2.Click += handler;
 				}
 			}
 		}
@@ -503,15 +503,15 @@ namespace WindowsApplication1
 			[DebuggerNonUserCode]
 			set
 			{
-				EventHandler value2 = Button3_Click;
+				EventHandler handler = Button3_Click;
 				if (_Button3 != null)
 				{
-					_Button3.Click -= value2;
+					_Button3.Click -= handler;
 				}
 				_Button3 = value;
 				if (_Button3 != null)
 				{
-					_Button3.Click += value2;
+					_Button3.Click += handler;
 				}
 			}
 		}
@@ -782,15 +782,15 @@ namespace WindowsApplication1
 			[DebuggerNonUserCode]
 			set
 			{
-				EventHandler value2 = Timer1_Tick;
+				EventHandler handler = Timer1_Tick;
 				if (_Timer1 != null)
 				{
-					_Timer1.Tick -= value2;
+					_Timer1.Tick -= handler;
 				}
 				_Timer1 = value;
 				if (_Timer1 != null)
 				{
-					_Timer1.Tick += value2;
+					_Timer1.Tick += handler;
 				}
 			}
 		}
